@@ -29,12 +29,17 @@ namespace KNmPlimaBD.Tests {
             return puerto;
         }
         
-        private KNmPlima Conectar(string clave = "clave") {
+        private KNmPlima Nuevo() {
             KNmPlima cliente = new KNmPlima();
             cliente.Set_Appserver("127.0.0.1:" + this.puerto, "KNmPlimaWCF");
+            return cliente;
+        }
+        
+        private KNmPlima Conectar() {
+            KNmPlima cliente = this.Nuevo();
             object datosSalida;
             string error;
-            Assert.Equal(0, cliente.ProgramLogin(new object[] { "ana", clave }, out datosSalida, out error));
+            Assert.Equal(0, cliente.ProgramLogin(new object[] { "ana", "clave" }, out datosSalida, out error));
             return cliente;
         }
         
@@ -56,8 +61,7 @@ namespace KNmPlimaBD.Tests {
         
         [Fact]
         public void IniciaSesion() {
-            KNmPlima cliente = new KNmPlima();
-            cliente.Set_Appserver("127.0.0.1:" + this.puerto, "KNmPlimaWCF");
+            KNmPlima cliente = this.Nuevo();
             object datosSalida;
             string error;
             Assert.Equal(0, cliente.ProgramLogin(new object[] { "ana", "clave" }, out datosSalida, out error));
@@ -67,8 +71,7 @@ namespace KNmPlimaBD.Tests {
         
         [Fact]
         public void ClaveErradaDevuelveUnoConElTextoDelServidor() {
-            KNmPlima cliente = new KNmPlima();
-            cliente.Set_Appserver("127.0.0.1:" + this.puerto, "KNmPlimaWCF");
+            KNmPlima cliente = this.Nuevo();
             object datosSalida;
             string error;
             Assert.Equal(1, cliente.ProgramLogin(new object[] { "ana", "otra" }, out datosSalida, out error));
