@@ -55,15 +55,8 @@ namespace KNmPlimaBD {
                     return ((object)(o));
                 }
             }
-            catch (System.TimeoutException) {
-                this.InicializaServer();
-                object o = this.com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData);
-                if ((o == null)) {
-                    return System.DBNull.Value;
-                }
-                else {
-                    return ((object)(o));
-                }
+            catch (System.TimeoutException TimeoutExceptionErr) {
+                throw new System.Runtime.InteropServices.COMException((TimeoutExceptionErr.GetType().FullName + Message));
             }
             catch (Exception Err) {
                 throw new System.Runtime.InteropServices.COMException((Err.GetType().FullName + Err.Message));
@@ -386,12 +379,8 @@ namespace KNmPlimaBD {
                 pDataOUT = DataOut;
                 return RetornoEjecutarSQL;
             }
-            catch (System.TimeoutException) {
-                this.InicializaServer();
-                object[] DataOut;
-                int RetornoEjecutarSQL = this.com.EjecutarSQL(((object[])(pDataIN)), out DataOut, out pStError);
-                pDataOUT = DataOut;
-                return RetornoEjecutarSQL;
+            catch (System.TimeoutException TimeoutExceptionErr) {
+                throw new System.Runtime.InteropServices.COMException((TimeoutExceptionErr.GetType().FullName + ("  " + Message)));
             }
             catch (Exception Ex) {
                 throw new System.Runtime.InteropServices.COMException((Ex.GetType().FullName + ("  " + Ex.Message)));

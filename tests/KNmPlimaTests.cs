@@ -87,6 +87,15 @@ namespace KNmPlimaBD.Tests {
             Assert.Equal(2, leidos);
             Assert.Equal("1;Ana", this.Leer(cliente, "empleados", 1, "Ana", out leidos));
             Assert.Equal(1, leidos);
+            // El servidor ocupado aplica los cambios cuando ya venció la espera: no se reenvían.
+            KNmPlima lento = this.Conectar();
+            ((System.ServiceModel.IContextChannel)(typeof(KNmPlima).GetField("com", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lento))).OperationTimeout = TimeSpan.FromSeconds(1);
+            lock (this.servidor) {
+                Assert.Throws<COMException>(() => this.Agregar(lento, "empleados", "4;Eva"));
+            }
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal("4;Eva", this.Leer(cliente, "empleados", -1, "Eva", out leidos));
+            Assert.Equal(1, leidos);
         }
         
         [Fact]
