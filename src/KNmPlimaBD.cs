@@ -39,7 +39,7 @@ namespace KNmPlimaBD {
                     return System.DBNull.Value;
                 }
                 else {
-                    return ((object)(o));
+                    return o;
                 }
             }
             catch (System.ServiceModel.FaultException FaultExceptionErr) {
@@ -52,7 +52,7 @@ namespace KNmPlimaBD {
                     return System.DBNull.Value;
                 }
                 else {
-                    return ((object)(o));
+                    return o;
                 }
             }
             catch (System.TimeoutException TimeoutExceptionErr) {
