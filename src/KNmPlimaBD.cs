@@ -203,8 +203,7 @@ namespace KNmPlimaBD {
         public void Set_Appserver(string valueA, string valueB) {
             this.g_valueA = valueA;
             this.g_valueB = valueB;
-            KactusDiscovery.ServiceWrapper<KNmPlimaBD.ServiceReference.IKNmPlimaWCF> cah = new KactusDiscovery.ServiceWrapper<KNmPlimaBD.ServiceReference.IKNmPlimaWCF>(valueA, valueB);
-            this.com = cah.Channel;
+            this.com = new KactusDiscovery.ServiceWrapper<KNmPlimaBD.ServiceReference.IKNmPlimaWCF>(valueA, valueB).Channel;
         }
         
         private void OnChannelFaulted(object sender, EventArgs e) {
@@ -265,8 +264,7 @@ namespace KNmPlimaBD {
         
         public System.DateTime BuscarFechaServidor() {
             try {
-                System.DateTime retorno = this.com.BuscarFechaServidor();
-                return retorno;
+                return this.com.BuscarFechaServidor();
             }
             catch (System.ServiceModel.FaultException FaultExceptionErr) {
                 throw new System.Runtime.InteropServices.COMException(FaultExceptionErr.Message);
@@ -327,8 +325,7 @@ namespace KNmPlimaBD {
         
         public int GenerarRMT(object pDataIN) {
             try {
-                int RetornoGenerarRMT = this.com.GenerarRMT(((object[])(pDataIN)));
-                return RetornoGenerarRMT;
+                return this.com.GenerarRMT(((object[])(pDataIN)));
             }
             catch (System.ServiceModel.FaultException FaultExceptionErr) {
                 throw new System.Runtime.InteropServices.COMException(FaultExceptionErr.Message);
